@@ -46,7 +46,7 @@ namespace invent_PC_DB
             {
                 // The empty file is created before Form2 runs, so the next start opens Form1 even
                 // if setup is abandoned.
-                File.Create("connect.txt").Close();
+                File.Create(connect_link).Close();
                 Application.Run(new Form2());
             }
             else
